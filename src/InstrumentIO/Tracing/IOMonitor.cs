@@ -887,12 +887,12 @@ namespace Agilent.TMFramework.InstrumentIO.Tracing
 			XmlTextWriter xmlOutput = null;
 			SaveFileDialog saveFileDialog = new SaveFileDialog();
 			// For "C:\logs\trace.xml" this gives "trace.xml", and the InitialDirectory line below
-			// gives "C:\logs".
-			saveFileDialog.FileName = m_settings.LogFile.Substring(m_settings.LogFile.LastIndexOf(@"\")+1);
+			// gives "C:\logs"; Path splits at the platform's separator.
+			saveFileDialog.FileName = Path.GetFileName(m_settings.LogFile);
 			saveFileDialog.Filter = IOMonitorStrings.DlgMsgOpenFileFilter;
 			saveFileDialog.OverwritePrompt = true;
 			saveFileDialog.Title = IOMonitorStrings.DlgMsgLogToFileAs;
-			saveFileDialog.InitialDirectory = m_settings.LogFile.Substring(0, m_settings.LogFile.LastIndexOf(@"\"));
+			saveFileDialog.InitialDirectory = Path.GetDirectoryName(m_settings.LogFile);
 			saveFileDialog.RestoreDirectory = true;
 			saveFileDialog.ValidateNames = true;
 			if (saveFileDialog.ShowDialog() != DialogResult.OK)
@@ -1630,9 +1630,9 @@ namespace Agilent.TMFramework.InstrumentIO.Tracing
 			// 
 			resources.ApplyResources(this.m_ioMonitorControl, "m_ioMonitorControl");
 			this.m_ioMonitorControl.ListViewChanged = false;
-			this.m_ioMonitorControl.MessageListViewHeight = 255;
+			this.m_ioMonitorControl.MainListViewHeight = 255;
 			this.m_ioMonitorControl.Name = "m_ioMonitorControl";
-			this.m_ioMonitorControl.ParameterListViewWidth = 470;
+			this.m_ioMonitorControl.ParamDetailListViewWidth = 470;
 			this.m_ioMonitorControl.Load += new System.EventHandler(this.ioMonitorControl_Load);
 			this.m_ioMonitorControl.SelectedParameterIndexChanged += new Agilent.TMFramework.InstrumentIO.Tracing.SelectedParameterIndexChangedEventHandler(this.m_ioMonitorControl_SelectedParameterChanged);
 			this.m_ioMonitorControl.SelectedMessageIndexChanged += new Agilent.TMFramework.InstrumentIO.Tracing.SelectedMessageIndexChangedEventHandler(this.m_ioMonitorControl_SelectedMessageChanged);
@@ -2008,6 +2008,7 @@ namespace Agilent.TMFramework.InstrumentIO.Tracing
 			// 
 			// timerCheckMemory
 			// 
+			this.timerCheckMemory.Enabled = true;
 			this.timerCheckMemory.Interval = 10000;
 			this.timerCheckMemory.Tick += new System.EventHandler(this.timerCheckMemory_Tick);
 			// 

@@ -1,0 +1,34 @@
+namespace Agilent.TMFramework.InstrumentIO.Tracing
+{
+	using System;
+	using System.IO;
+
+	/// <summary>
+	/// Lets one IO Monitor run at a time: the first instance holds an exclusive lock on a file
+	/// for as long as its process lives.
+	/// </summary>
+	public static class IOMonitorLock
+	{
+		private static FileStream m_lockFile;
+
+		/// <summary>
+		/// Returns true when this process got the lock, false when another instance holds it.
+		/// </summary>
+		public static bool CreateIOMonitorLock()
+		{
+			FileStream lockFile = new FileStream(Path.Combine(Path.GetTempPath(), "IOMonitor.lock"),
+				FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+			try
+			{
+				lockFile.Lock(0, 1);
+			}
+			catch (IOException)
+			{
+				lockFile.Close();
+				return false;
+			}
+			m_lockFile = lockFile;
+			return true;
+		}
+	}
+}
