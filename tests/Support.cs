@@ -18,7 +18,7 @@ namespace Agilent.TMFramework.Tests
 	/// </summary>
 	public static class Machine
 	{
-		public static readonly string BinDir = Path.GetDirectoryName(typeof(Machine).Assembly.Location);
+		public static readonly string BinDir = Path.GetDirectoryName(new Uri(typeof(Machine).Assembly.CodeBase).LocalPath);
 		public static readonly string TempDir = Path.Combine(Path.GetTempPath(), "iomonitor-tests-" + Process.GetCurrentProcess().Id);
 		private static Process m_service;
 
@@ -29,7 +29,6 @@ namespace Agilent.TMFramework.Tests
 			Environment.SetEnvironmentVariable("TEMP", TempDir);
 			Environment.SetEnvironmentVariable("MONO_IOMAP", "all");
 			Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Agilent\IO Libraries Suite\CurrentVersion", "InstallDir", BinDir);
-			AppDomain.CurrentDomain.ProcessExit += delegate { StopService(); };
 		}
 
 		public static string TempFile(string name)
@@ -83,7 +82,7 @@ namespace Agilent.TMFramework.Tests
 		public static string Service(params string[] args)
 		{
 			Process process = Mono("TraceEventService.exe", args);
-			string output = process.StandardOutput.ReadToEnd();
+			string output = process.StandardOutput.ReadToEnd() + process.StandardError.ReadToEnd();
 			process.WaitForExit();
 			return output.Trim();
 		}
@@ -103,6 +102,7 @@ namespace Agilent.TMFramework.Tests
 			ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + System.IO.Path.Combine(BinDir, exe) + "\" " + String.Join(" ", args));
 			info.UseShellExecute = false;
 			info.RedirectStandardOutput = true;
+			info.RedirectStandardError = true;
 			info.WorkingDirectory = BinDir;
 			return Process.Start(info);
 		}
@@ -118,6 +118,22 @@ namespace Agilent.TMFramework.Tests
 		public const string WriteParams = "<Param Name=\"vi\" Type=\"ViSession\" Direction=\"In\" Value=\"0x1\"/>"
 			+ "<Param Name=\"buf\" Type=\"ViBuf\" Direction=\"In\" Value=\"6 bytes\" InBuffer=\"2A49444E3F0A\"/>"
 			+ "<Param Name=\"ranges\" Type=\"ViReal64[]\" Direction=\"Out\" Value=\"3 items\" Array=\"1.5;2.5;10\"/>";
+	}
+
+	/// <summary>
+	/// The tests that use the service or show forms run one at a time, and the service started
+	/// for them is stopped after the last.
+	/// </summary>
+	[CollectionDefinition("service")]
+	public class ServiceCollection : ICollectionFixture<ServiceCollection.Fixture>
+	{
+		public class Fixture : IDisposable
+		{
+			public void Dispose()
+			{
+				Machine.StopService();
+			}
+		}
 	}
 
 	/// <summary>

@@ -7,9 +7,9 @@ namespace Agilent.TMFramework.InstrumentIO.Tracing
 	using System.Threading;
 
 	/// <summary>
-	/// Receives the trace records of the IO libraries from the trace event service. Its thread
-	/// keeps a subscription to the service, queues the records while collecting and raises
-	/// MessageReceived for each one on that thread.
+	/// Receives the trace records of the IO libraries from the trace event service. A reader
+	/// keeps a subscription to the service and queues the records while collecting; the
+	/// coordinator's thread raises MessageReceived for each one.
 	/// </summary>
 	public class ESMonitoringCoordinator
 	{
@@ -28,6 +28,7 @@ namespace Agilent.TMFramework.InstrumentIO.Tracing
 		private IOMonitorSettings m_settings;
 		private Queue<IMessage> m_queue = new Queue<IMessage>();
 		private ManualResetEvent m_appCloseReady = new ManualResetEvent(false);
+		private AutoResetEvent m_queued = new AutoResetEvent(false);
 		private Thread m_thread;
 		private Socket m_socket;
 		private volatile bool m_isCollecting;
@@ -76,6 +77,10 @@ namespace Agilent.TMFramework.InstrumentIO.Tracing
 			}
 		}
 
+		/// <summary>
+		/// Starts the coordinator's thread, which raises MessageReceived, and the reader it
+		/// starts, which keeps the subscription and queues the records.
+		/// </summary>
 		public void StartESMonitoringCoordinatorThread()
 		{
 			m_thread = new Thread(new ThreadStart(Run));
@@ -128,29 +133,18 @@ namespace Agilent.TMFramework.InstrumentIO.Tracing
 
 		private void Run()
 		{
+			Thread reader = new Thread(new ThreadStart(Read));
+			reader.Name = "ESMonitoringCoordinator reader";
+			reader.IsBackground = true;
+			reader.Start();
 			try
 			{
 				while (!m_isExiting)
 				{
-					try
-					{
-						m_socket = AgtTraceHelper.Connect().Client;
-						m_socket.Send(Encoding.UTF8.GetBytes("SUBSCRIBE\n"));
-					}
-					catch (Exception)
-					{
-						Thread.Sleep(1000);
-						continue;
-					}
-					m_isConnected = true;
-					ReceiveRecords();
-					m_isConnected = false;
-					m_socket.Close();
-					if (!m_isExiting && (ConnectionLost != null))
-					{
-						ConnectionLost(this, EventArgs.Empty);
-					}
+					m_queued.WaitOne(200, false);
+					Deliver();
 				}
+				reader.Join(2000);
 			}
 			finally
 			{
@@ -159,8 +153,35 @@ namespace Agilent.TMFramework.InstrumentIO.Tracing
 		}
 
 		/// <summary>
-		/// Reads records, one a line, until the connection ends or the application exits, and
-		/// delivers the queue between reads.
+		/// Keeps a subscription, retrying each second, and queues the records it brings.
+		/// </summary>
+		private void Read()
+		{
+			while (!m_isExiting)
+			{
+				try
+				{
+					m_socket = AgtTraceHelper.Connect().Client;
+					m_socket.Send(Encoding.UTF8.GetBytes("SUBSCRIBE\n"));
+				}
+				catch (Exception)
+				{
+					Thread.Sleep(1000);
+					continue;
+				}
+				m_isConnected = true;
+				ReceiveRecords();
+				m_isConnected = false;
+				m_socket.Close();
+				if (!m_isExiting && (ConnectionLost != null))
+				{
+					ConnectionLost(this, EventArgs.Empty);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Reads records, one a line, until the connection ends or the application exits.
 		/// </summary>
 		private void ReceiveRecords()
 		{
@@ -168,29 +189,21 @@ namespace Agilent.TMFramework.InstrumentIO.Tracing
 			List<byte> line = new List<byte>();
 			try
 			{
-				while (!m_isExiting)
+				int count;
+				while ((count = m_socket.Receive(buffer)) > 0)
 				{
-					if (m_socket.Poll(200000, SelectMode.SelectRead))
+					for (int i = 0; i < count; i++)
 					{
-						int count = m_socket.Receive(buffer);
-						if (count == 0)
+						if (buffer[i] == (byte) '\n')
 						{
-							return;
+							Receive(Encoding.UTF8.GetString(line.ToArray()));
+							line.Clear();
 						}
-						for (int i = 0; i < count; i++)
+						else
 						{
-							if (buffer[i] == (byte) '\n')
-							{
-								Receive(Encoding.UTF8.GetString(line.ToArray()));
-								line.Clear();
-							}
-							else
-							{
-								line.Add(buffer[i]);
-							}
+							line.Add(buffer[i]);
 						}
 					}
-					Deliver();
 				}
 			}
 			catch (SocketException)
@@ -220,6 +233,7 @@ namespace Agilent.TMFramework.InstrumentIO.Tracing
 				if (m_isCollecting)
 				{
 					m_queue.Enqueue(message);
+					m_queued.Set();
 				}
 			}
 		}
