@@ -26,9 +26,20 @@ namespace Agilent.TMFramework.Tests
 		{
 			Directory.CreateDirectory(TempDir);
 			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(TempDir, "config"));
-			Environment.SetEnvironmentVariable("TEMP", TempDir);
 			Environment.SetEnvironmentVariable("MONO_IOMAP", "all");
 			Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Agilent\IO Libraries Suite\CurrentVersion", "InstallDir", BinDir);
+		}
+
+		/// <summary>
+		/// Forgets the settings the programs saved.
+		/// </summary>
+		public static void ResetSettings()
+		{
+			string config = TempFile("config");
+			if (Directory.Exists(config))
+			{
+				Directory.Delete(config, true);
+			}
 		}
 
 		public static string TempFile(string name)
@@ -97,6 +108,33 @@ namespace Agilent.TMFramework.Tests
 			Assert.Equal("sent " + records.Length + " records", Service("send", file));
 		}
 
+		/// <summary>
+		/// Points the platform's help viewer at a script that notes each request, and returns
+		/// the file it notes them in.
+		/// </summary>
+		public static string HelpViewer()
+		{
+			string requests = TempFile("help-" + Guid.NewGuid() + ".txt");
+			string script = TempFile("helpviewer.sh");
+			File.WriteAllText(script, "#!/bin/sh\necho \"$@\" >> \"$HELP_REQUESTS\"\n");
+			Process.Start("chmod", "+x \"" + script + "\"").WaitForExit();
+			Environment.SetEnvironmentVariable("HELP_REQUESTS", requests);
+			Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", script);
+			return requests;
+		}
+
+		/// <summary>
+		/// The help requests noted so far, as "file topic" lines.
+		/// </summary>
+		public static string[] HelpRequests(string requests, int count)
+		{
+			for (int i = 0; (i < 50) && !(File.Exists(requests) && File.ReadAllLines(requests).Length >= count); i++)
+			{
+				Thread.Sleep(100);
+			}
+			return File.ReadAllLines(requests).Select(l => l.Replace("::/", " ")).ToArray();
+		}
+
 		public static Process Mono(string exe, params string[] args)
 		{
 			ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + System.IO.Path.Combine(BinDir, exe) + "\" " + String.Join(" ", args));
@@ -146,28 +184,43 @@ namespace Agilent.TMFramework.Tests
 		private Form m_form;
 		private Queue<Func<Form, bool>> m_answers = new Queue<Func<Form, bool>>();
 		private HashSet<Form> m_seen = new HashSet<Form>();
-		private ManualResetEvent m_shown = new ManualResetEvent(false);
+		private bool m_closing;
 		public List<string> Messages = new List<string>();
 
-		public Ui(Func<Form> create)
+		/// <summary>
+		/// Runs main, which shows the program's window, on the UI thread.
+		/// </summary>
+		public Ui(Action main)
 		{
 			m_thread = new Thread(delegate()
 			{
-				m_form = create();
 				System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
 				timer.Interval = 50;
 				timer.Tick += delegate { AnswerDialogs(); };
 				timer.Start();
-				m_form.Shown += delegate { m_shown.Set(); };
-				Application.Run(m_form);
+				main();
 				timer.Dispose();
-				m_shown.Set();
 			});
 			m_thread.SetApartmentState(ApartmentState.STA);
 			m_thread.IsBackground = true;
+			Form[] before = Application.OpenForms.Cast<Form>().ToArray();
 			m_thread.Start();
-			Assert.True(m_shown.WaitOne(30000), "the form did not show");
+			for (int i = 0; (i < 600) && (m_form == null) && m_thread.IsAlive; i++)
+			{
+				Thread.Sleep(50);
+				m_form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !f.Modal && f.Visible && f.IsHandleCreated && !before.Contains(f));
+			}
+			Assert.True(m_form != null, "the window did not show");
 			Idle();
+		}
+
+		/// <summary>
+		/// Runs a program's Main with these arguments.
+		/// </summary>
+		public static Ui Main(Type program, params string[] args)
+		{
+			MethodInfo main = program.GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);
+			return new Ui(() => main.Invoke(null, main.GetParameters().Length == 0 ? null : new object[] { args }));
 		}
 
 		public Form Form
@@ -335,7 +388,9 @@ namespace Agilent.TMFramework.Tests
 			if (m_thread.IsAlive)
 			{
 				m_form.BeginInvoke(new MethodInvoker(m_form.Close));
-				Assert.True(m_thread.Join(20000), "the form did not close");
+				Assert.True(m_thread.Join(20000), "the form did not close; open: " + String.Join(", ",
+					Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + "/" + f.Text + "/" + f.Modal)) + "; messages: " + String.Join(" | ", Messages)
+					+ "; unanswered: " + m_answers.Count);
 			}
 		}
 
@@ -344,12 +399,24 @@ namespace Agilent.TMFramework.Tests
 			get { return !m_thread.IsAlive; }
 		}
 
+		/// <summary>
+		/// Closes the window, answering No to what it asks, as a test's end.
+		/// </summary>
 		public void Dispose()
 		{
 			if (m_thread.IsAlive)
 			{
-				m_form.BeginInvoke(new MethodInvoker(delegate { Application.ExitThread(); }));
-				m_thread.Join(10000);
+				lock (m_answers)
+				{
+					m_answers.Clear();
+					m_closing = true;
+				}
+				m_form.BeginInvoke(new MethodInvoker(m_form.Close));
+				if (!m_thread.Join(15000))
+				{
+					m_form.BeginInvoke(new MethodInvoker(Application.ExitThread));
+					m_thread.Join(5000);
+				}
 			}
 		}
 
@@ -364,6 +431,15 @@ namespace Agilent.TMFramework.Tests
 				Func<Form, bool> answer;
 				lock (m_answers)
 				{
+					if (m_closing)
+					{
+						Button no = Find<Button>(open, b => b.Text == "No" || b.Text == "OK" || b.Text == "Cancel");
+						if (no != null)
+						{
+							no.PerformClick();
+						}
+						return;
+					}
 					if (m_answers.Count == 0)
 					{
 						return;

@@ -12,10 +12,15 @@ namespace Agilent.TMFramework.InstrumentIO.Tracing
 		private static FileStream m_lockFile;
 
 		/// <summary>
-		/// Returns true when this process got the lock, false when another instance holds it.
+		/// Returns true when this process holds the lock, false when another instance does.
 		/// </summary>
 		public static bool CreateIOMonitorLock()
 		{
+			// Closing a second handle on the file would drop the process's lock.
+			if (m_lockFile != null)
+			{
+				return true;
+			}
 			FileStream lockFile = new FileStream(Path.Combine(Path.GetTempPath(), "IOMonitor.lock"),
 				FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
 			try
