@@ -185,6 +185,7 @@ namespace Agilent.TMFramework.Tests
 		private Queue<Func<Form, bool>> m_answers = new Queue<Func<Form, bool>>();
 		private HashSet<Form> m_seen = new HashSet<Form>();
 		private bool m_closing;
+		private Exception m_error;
 		public List<string> Messages = new List<string>();
 
 		/// <summary>
@@ -198,7 +199,14 @@ namespace Agilent.TMFramework.Tests
 				timer.Interval = 50;
 				timer.Tick += delegate { AnswerDialogs(); };
 				timer.Start();
-				main();
+				try
+				{
+					main();
+				}
+				catch (Exception e)
+				{
+					m_error = e;
+				}
 				timer.Dispose();
 			});
 			m_thread.SetApartmentState(ApartmentState.STA);
@@ -210,7 +218,7 @@ namespace Agilent.TMFramework.Tests
 				Thread.Sleep(50);
 				m_form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !f.Modal && f.Visible && f.IsHandleCreated && !before.Contains(f));
 			}
-			Assert.True(m_form != null, "the window did not show");
+			Assert.True(m_form != null, "the window did not show: " + m_error);
 			Idle();
 		}
 

@@ -1321,7 +1321,7 @@ namespace Agilent.TMFramework.DevApps
 		private enum BufferSizeCategory
 		{
 			small = 64,
-			medium = 128,
+			medium = 256,
 			mediumlarge = 1024,
 			large = 65536
 		}

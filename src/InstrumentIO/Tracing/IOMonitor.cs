@@ -1623,8 +1623,8 @@ namespace Agilent.TMFramework.InstrumentIO.Tracing
 			// 
 			// toolStripContainer1.TopToolStripPanel
 			// 
-			this.toolStripContainer1.TopToolStripPanel.Controls.Add(this.tsLoggingInfo);
 			this.toolStripContainer1.TopToolStripPanel.Controls.Add(this.tsMain);
+			this.toolStripContainer1.TopToolStripPanel.Controls.Add(this.tsLoggingInfo);
 			// 
 			// m_ioMonitorControl
 			// 
