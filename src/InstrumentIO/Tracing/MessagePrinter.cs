@@ -23,14 +23,14 @@ namespace Agilent.TMFramework.InstrumentIO.Tracing
 		public MessagePrinter(PrintDocument printDocument, int[] indices, MessageCollection collection)
 		{
 			m_printDocument = printDocument;
-			List<int> printed = new List<int>();
-			for (int i = 0; i < collection.Count; i++)
+			int[] printed = indices;
+			if ((printed == null) || (printed.Length == 0))
 			{
-				printed.Add(i);
-			}
-			if ((indices != null) && (indices.Length > 0))
-			{
-				printed = new List<int>(indices);
+				printed = new int[collection.Count];
+				for (int i = 0; i < printed.Length; i++)
+				{
+					printed[i] = i;
+				}
 			}
 			foreach (int index in printed)
 			{
