@@ -288,29 +288,30 @@ namespace Agilent.TMFramework.Tests
 		}
 
 		[Fact]
-		public void PrintSendsTheSelectionToThePrinter()
+		public void PrintSendsTheSelectionWithEveryFieldToThePrinter()
 		{
-			Capture(Machine.Record("VisaCom", "One"), Machine.Record("VisaCom", "Two"));
+			Capture(Machine.Record("VisaCom", "One"), Machine.Record("Agilent VISA", "viRead", returnCode: -1073807339)
+				.Replace("Description=\"\"", "Description=\"Timeout expired\""));
 			m_ui.Do(() => List("m_mainListView").Items[1].Selected = true);
-			string pdfs = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
-			int before = Directory.Exists(pdfs) ? Directory.GetFiles(pdfs).Length : 0;
-			m_ui.Expect(dialog =>
+			string printed = Machine.Printed(delegate
 			{
-				if (dialog.Text != "Print")
+				m_ui.Expect(dialog =>
 				{
-					return false;
-				}
-				Ui.Find<RadioButton>(dialog, r => r.Text == "&Selection").Checked = true;
-				Ui.Find<Button>(dialog, b => b.Text == "OK").PerformClick();
-				return true;
+					if (dialog.Text != "Print")
+					{
+						return false;
+					}
+					Ui.Find<RadioButton>(dialog, r => r.Text == "&Selection").Checked = true;
+					Ui.Find<Button>(dialog, b => b.Text == "OK").PerformClick();
+					return true;
+				});
+				m_ui.Click("m_printMenuItem");
 			});
-			m_ui.Click("m_printMenuItem");
 
-			for (int i = 0; (i < 100) && !(Directory.Exists(pdfs) && Directory.GetFiles(pdfs).Length > before); i++)
-			{
-				Thread.Sleep(200);
-			}
-			Assert.True(Directory.GetFiles(pdfs).Length > before, "no page was printed");
+			Assert.Contains("viRead", printed);
+			Assert.Contains("-1073807339", printed);
+			Assert.Contains("Timeout expired", printed);
+			Assert.DoesNotContain("One", printed);
 		}
 
 		[Fact]

@@ -135,6 +135,32 @@ namespace Agilent.TMFramework.Tests
 			return File.ReadAllLines(requests).Select(l => l.Replace("::/", " ")).ToArray();
 		}
 
+		/// <summary>
+		/// Runs print, which prints to the PDF printer, and returns the text of the file it made.
+		/// </summary>
+		public static string Printed(Action print)
+		{
+			string pdfs = System.IO.Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+			string[] before = Directory.Exists(pdfs) ? Directory.GetFiles(pdfs) : new string[0];
+			print();
+			for (int i = 0; i < 100; i++)
+			{
+				string pdf = Directory.Exists(pdfs) ? Directory.GetFiles(pdfs).Except(before).FirstOrDefault() : null;
+				if (pdf != null)
+				{
+					Process text = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+					string output = text.StandardOutput.ReadToEnd();
+					text.WaitForExit();
+					if ((text.ExitCode == 0) && (output.Trim().Length > 0))
+					{
+						return output;
+					}
+				}
+				Thread.Sleep(200);
+			}
+			throw new Exception("no page was printed");
+		}
+
 		public static Process Mono(string exe, params string[] args)
 		{
 			ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + System.IO.Path.Combine(BinDir, exe) + "\" " + String.Join(" ", args));

@@ -119,6 +119,38 @@ namespace Agilent.TMFramework.Tests
 		}
 
 		[Fact]
+		public void AHiddenSourceIsNotListedAndPrintAndF1NameTheSelectedRecord()
+		{
+			m_ui.Expect<InstrumentIO.Tracing.OptionsDialog>(dialog =>
+			{
+				CheckedListBox sources = Ui.Find<CheckedListBox>(dialog, c => true);
+				sources.SetItemChecked(sources.Items.IndexOf("VisaCom"), false);
+				Ui.Find<Button>(dialog, b => b.Text == "OK").PerformClick();
+			});
+			m_ui.Click("mnuToolsOptions");
+			m_ui.Click("mnuMonitorStartNoLogging");
+			Machine.Send(Machine.Record("VisaCom", "Open"), Machine.Record("VisaCom", "Read", "NamedStart"),
+				Machine.Record("VisaCom", "Read", "NamedEnd"), Machine.Record("Agilent VISA", "viWrite"));
+			m_ui.WaitFor(() => ((MessageCollection) Ui.Field(m_ui.Form, "m_messageCollection")).Count == 3, "the records");
+			m_ui.Click("mnuMonitorStopStop");
+			Assert.Equal(new[] { "viWrite" }, Rows("m_mainListView"));
+
+			m_ui.Do(() => List("m_mainListView").Items[0].Selected = true);
+			string printed = Machine.Printed(delegate
+			{
+				m_ui.Expect(dialog => dialog.Text == "Print" && Click(dialog, "OK"));
+				m_ui.Click("mnuFilePrint");
+			});
+			Assert.Contains("viWrite", printed);
+			Assert.DoesNotContain("VisaCom", printed);
+
+			string viewer = Machine.HelpViewer();
+			m_ui.Do(() => typeof(Control).GetMethod("OnHelpRequested", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+				.Invoke(m_ui.Form, new object[] { new HelpEventArgs(System.Drawing.Point.Empty) }));
+			Assert.Equal(new[] { Machine.BinDir + "/visa.chm Agilent VISAviWrite.htm" }, Machine.HelpRequests(viewer, 1));
+		}
+
+		[Fact]
 		public void LoggingToANewFileWritesEachRecordUntilStopAndClose()
 		{
 			string log = Machine.TempFile("tracing-log-" + Guid.NewGuid() + ".xml");
@@ -199,11 +231,18 @@ namespace Agilent.TMFramework.Tests
 		public void ClosingWithUnsavedRecordsAsksAndKeepsTheSettings()
 		{
 			StartAndReceive(Machine.Record("VisaCom", "One"));
-			m_ui.Click("mnuMonitorStopStop");
 			m_ui.Do(() => m_ui.Form.Width = 700);
 			m_ui.ExpectMessage("Cancel");
 			m_ui.Do(() => m_ui.Form.Close());
 			Assert.False(m_ui.Closed);
+
+			// After a cancelled close, Stop and Start capture again.
+			m_ui.Click("mnuMonitorStopStop");
+			m_ui.Click("mnuMonitorStartNoLogging");
+			m_ui.WaitFor(() => ((ESMonitoringCoordinator) Ui.Field(m_ui.Form, "m_esMonitoringCoordinator")).IsConnected, "the coordinator to connect");
+			Machine.Send(Machine.Record("VisaCom", "Two"));
+			m_ui.WaitFor(() => List("m_mainListView").Items.Count == 2, "a record after the cancelled close");
+			m_ui.Click("mnuMonitorStopStop");
 
 			m_ui.ExpectMessage("No");
 			m_ui.Close();
@@ -289,16 +328,12 @@ namespace Agilent.TMFramework.Tests
 		{
 			StartAndReceive(Machine.Record("VisaCom", "Printed"));
 			m_ui.Click("mnuMonitorStopStop");
-			string pdfs = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
-			int before = Directory.Exists(pdfs) ? Directory.GetFiles(pdfs).Length : 0;
-			m_ui.Expect(dialog => dialog.Text == "Print" && Click(dialog, "OK"));
-			m_ui.Click("mnuFilePrint");
-
-			for (int i = 0; (i < 100) && !(Directory.Exists(pdfs) && Directory.GetFiles(pdfs).Length > before); i++)
+			string printed = Machine.Printed(delegate
 			{
-				Thread.Sleep(200);
-			}
-			Assert.True(Directory.GetFiles(pdfs).Length > before, "no page was printed");
+				m_ui.Expect(dialog => dialog.Text == "Print" && Click(dialog, "OK"));
+				m_ui.Click("mnuFilePrint");
+			});
+			Assert.Contains("Printed", printed);
 		}
 
 		private static bool Click(Form dialog, string button)

@@ -89,8 +89,18 @@ namespace Agilent.TMFramework.InstrumentIO.Tracing
 			m_thread.Start();
 		}
 
+		/// <summary>
+		/// Starts collecting; after AppExiting, once its thread has ended, the coordinator
+		/// starts receiving anew, as when an exit was cancelled.
+		/// </summary>
 		public void StartMonitoring()
 		{
+			if (m_isExiting && m_appCloseReady.WaitOne(0, false))
+			{
+				m_isExiting = false;
+				m_appCloseReady.Reset();
+				StartESMonitoringCoordinatorThread();
+			}
 			lock (m_queue)
 			{
 				m_isCollecting = true;

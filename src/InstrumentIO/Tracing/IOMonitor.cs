@@ -503,7 +503,7 @@ namespace Agilent.TMFramework.InstrumentIO.Tracing
 			// A negative index means nothing is selected, and no help is shown.
 			if (indexSelectedItem >= 0)
 			{
-				IMessage selectedMessage = m_messageCollection[indexSelectedItem].Message;
+				IMessage selectedMessage = m_messageCollection[m_messageCollection.IndexOfDisplayed(indexSelectedItem)].Message;
 				ContextHelpItem contextHelp = null;
 					
 				// Sources are matched by lower-cased substring in this order, and the first match

@@ -309,7 +309,7 @@ namespace Agilent.TMFramework.InstrumentIO.Tracing
 			int[] indices = null;
 			if (printDocument.PrinterSettings.PrintRange == PrintRange.Selection)
 			{
-				indices = Array.ConvertAll(SelectedMessageIndices, delegate(int row) { return RecordIndex(row); });
+				indices = SelectedMessageIndices;
 			}
 			new MessagePrinter(printDocument, indices, m_messageCollection).Print();
 		}

@@ -10,13 +10,15 @@ namespace Agilent.TMFramework.InstrumentIO.Tracing
 	public class MessageCollection : IEnumerable
 	{
 		private List<CapturedMessage> m_messages = new List<CapturedMessage>();
+		private IOMonitorSettings m_settings;
 
 		/// <summary>
-		/// The settings are the caller's; the collection keeps no limit of its own, the caller
-		/// trims it.
+		/// The settings are the caller's: their Sources say whether a named pair is displayed.
+		/// The collection keeps no limit of its own, the caller trims it.
 		/// </summary>
 		public MessageCollection(IOMonitorSettings settings)
 		{
+			m_settings = settings;
 		}
 
 		public int Count
@@ -54,17 +56,35 @@ namespace Agilent.TMFramework.InstrumentIO.Tracing
 		}
 
 		/// <summary>
-		/// A named start is added (displayed) and returned as merged. A named end is merged into
-		/// the latest unmerged start of the same source, process, thread and method, which is
-		/// returned. Returns the merged record's index, or -1 and null when there is none.
+		/// Returns the index of the record that a list row shows, or -1: the list holds the
+		/// displayed records in collection order.
+		/// </summary>
+		public int IndexOfDisplayed(int row)
+		{
+			for (int i = 0; i < m_messages.Count; i++)
+			{
+				if (m_messages[i].IsDisplayed && (row-- == 0))
+				{
+					return i;
+				}
+			}
+			return -1;
+		}
+
+		/// <summary>
+		/// A named start is added, displayed unless the settings hide its source. A named end is
+		/// merged into the latest unmerged start of the same source, process, thread and method.
+		/// Returns the merged record's index, or -1 when there is none; the record is handed out
+		/// as merged only while it is displayed.
 		/// </summary>
 		public int Merge(IMessage message, out IMessage mergedMessage)
 		{
 			mergedMessage = null;
 			if (message.Type == MessageType.NamedStart)
 			{
-				int index = AddInOrder(new CapturedMessage(message, true));
-				if (index >= 0)
+				OptionSources.SourcesRow row = m_settings.Sources.Sources.FindBySource(message.MessageSource);
+				int index = AddInOrder(new CapturedMessage(message, (row == null) || row.Display));
+				if ((index >= 0) && m_messages[index].IsDisplayed)
 				{
 					mergedMessage = message;
 				}
@@ -78,7 +98,10 @@ namespace Agilent.TMFramework.InstrumentIO.Tracing
 				if ((start != null) && start.IsStartOf(end))
 				{
 					start.MergeEnd(end);
-					mergedMessage = start;
+					if (m_messages[i].IsDisplayed)
+					{
+						mergedMessage = start;
+					}
 					return i;
 				}
 			}

@@ -17,8 +17,8 @@ namespace Agilent.TMFramework.InstrumentIO.Tracing
 		private Font m_font = new Font(FontFamily.GenericMonospace, 9);
 
 		/// <summary>
-		/// Prints the records at indices of the collection, or all of them when indices is null
-		/// or empty.
+		/// Prints the records that the list rows at indices show, or all records of the collection
+		/// when indices is null or empty.
 		/// </summary>
 		public MessagePrinter(PrintDocument printDocument, int[] indices, MessageCollection collection)
 		{
@@ -31,6 +31,10 @@ namespace Agilent.TMFramework.InstrumentIO.Tracing
 				{
 					printed[i] = i;
 				}
+			}
+			else
+			{
+				printed = Array.ConvertAll<int, int>(indices, collection.IndexOfDisplayed);
 			}
 			foreach (int index in printed)
 			{
@@ -65,12 +69,24 @@ namespace Agilent.TMFramework.InstrumentIO.Tracing
 
 		private void PrintPage(object sender, PrintPageEventArgs e)
 		{
+			// Lines are placed in points, the unit in which text is measured and drawn alike on
+			// every platform; the margin bounds are in hundredths of an inch.
+			e.Graphics.PageUnit = GraphicsUnit.Point;
+			RectangleF bounds = new RectangleF(e.MarginBounds.Left * 0.72f, e.MarginBounds.Top * 0.72f,
+				e.MarginBounds.Width * 0.72f, e.MarginBounds.Height * 0.72f);
 			float lineHeight = m_font.GetHeight(e.Graphics);
-			float y = e.MarginBounds.Top;
-			while ((m_nextLine < m_lines.Count) && (y + lineHeight <= e.MarginBounds.Bottom))
+			float y = bounds.Top;
+			while (m_nextLine < m_lines.Count)
 			{
-				e.Graphics.DrawString(m_lines[m_nextLine], m_font, Brushes.Black, e.MarginBounds.Left, y);
-				y += lineHeight;
+				// A line wider than the margins wraps; one that does not fit in what is left of
+				// the page goes to the next page, unless it would not fit on any page.
+				float height = Math.Max(lineHeight, e.Graphics.MeasureString(m_lines[m_nextLine], m_font, (int) bounds.Width).Height);
+				if ((y + height > bounds.Bottom) && (y > bounds.Top))
+				{
+					break;
+				}
+				e.Graphics.DrawString(m_lines[m_nextLine], m_font, Brushes.Black, new RectangleF(bounds.Left, y, bounds.Width, height));
+				y += height;
 				m_nextLine++;
 			}
 			e.HasMorePages = m_nextLine < m_lines.Count;
