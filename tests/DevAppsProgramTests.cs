@@ -282,6 +282,13 @@ namespace Agilent.TMFramework.Tests
 			m_ui.ExpectMessage("Cancel");
 			m_ui.Click("m_clearDisplayMenuItem");
 			Assert.Single(Rows());
+			// Cancel at the prompt of Open keeps the display and opens nothing.
+			string other = Machine.TempFile("devapps-other.xml");
+			File.WriteAllText(other, "<TraceSessionDump/>");
+			m_ui.ExpectFile(other);
+			m_ui.ExpectMessage("Cancel");
+			m_ui.Click("m_openMenuItem");
+			Assert.Equal(new[] { "Two" }, Rows());
 			m_ui.ExpectMessage("No");
 			m_ui.Click("m_clearDisplayMenuItem");
 			Assert.Empty(Rows());
@@ -366,6 +373,14 @@ namespace Agilent.TMFramework.Tests
 			m_ui.Do(() => m_ui.Form.Close());
 			Assert.False(m_ui.Closed);
 
+			// A save that fails is told, and the window stays open.
+			m_ui.ExpectMessage("Yes");
+			m_ui.ExpectFile(Machine.TempFile("missing/devapps-exit.xml"));
+			m_ui.ExpectMessage("OK");
+			m_ui.Do(() => m_ui.Form.Close());
+			Assert.False(m_ui.Closed);
+			Assert.Contains("missing", m_ui.Messages.Last());
+
 			string file = Machine.TempFile("devapps-exit-" + Guid.NewGuid() + ".xml");
 			m_ui.ExpectMessage("Yes");
 			m_ui.ExpectFile(file);
@@ -379,8 +394,10 @@ namespace Agilent.TMFramework.Tests
 			Options(dialog =>
 			{
 				Of<RadioButton>(dialog, "m_500RadioButton").Checked = true;
+				Of<RadioButton>(dialog, "m_256bytesRadioButton").Checked = true;
 				Of<CheckedListBox>(dialog, "m_IoLayersToTraceCheckedListBox").SetItemChecked(2, false);
 			});
+			Assert.Equal(256, Field<int>("m_parameterBufferSize"));
 			m_ui.Do(() => m_ui.Form.Size = new System.Drawing.Size(m_ui.Form.Width - 100, m_ui.Form.Height - 50));
 			System.Drawing.Size size = m_ui.Get(() => m_ui.Form.Size);
 			m_ui.Close();
@@ -388,6 +405,7 @@ namespace Agilent.TMFramework.Tests
 			m_ui = new Ui(() => Application.Run(new IOMonitor()));
 			Assert.Equal(size, m_ui.Get(() => m_ui.Form.Size));
 			Assert.Equal(500, Field<int>("m_maxlistViewItems"));
+			Assert.Equal(256, Field<int>("m_parameterBufferSize"));
 			Assert.Equal(new[] { true, true, false, true }, Field<bool[]>("m_traceEnabledFlags"));
 		}
 	}

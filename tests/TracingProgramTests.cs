@@ -236,9 +236,7 @@ namespace Agilent.TMFramework.Tests
 			m_ui.Do(() => m_ui.Form.Close());
 			Assert.False(m_ui.Closed);
 
-			// After a cancelled close, Stop and Start capture again.
-			m_ui.Click("mnuMonitorStopStop");
-			m_ui.Click("mnuMonitorStartNoLogging");
+			// After a cancelled close, monitoring goes on.
 			m_ui.WaitFor(() => ((ESMonitoringCoordinator) Ui.Field(m_ui.Form, "m_esMonitoringCoordinator")).IsConnected, "the coordinator to connect");
 			Machine.Send(Machine.Record("VisaCom", "Two"));
 			m_ui.WaitFor(() => List("m_mainListView").Items.Count == 2, "a record after the cancelled close");
@@ -255,15 +253,28 @@ namespace Agilent.TMFramework.Tests
 		[Fact]
 		public void TracingEnabledElsewhereStartsAndStopsMonitoring()
 		{
-			Machine.Service("enable");
-			m_ui.WaitFor(() => ((MenuItem) Ui.Field(m_ui.Form, "mnuMonitorStop")).Enabled, "monitoring to start");
-			Machine.Send(Machine.Record("VisaCom", "Traced"));
-			m_ui.WaitFor(() => List("m_mainListView").Items.Count == 1, "the record");
+			// The form is changed only on its own thread.
+			System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = true;
+			try
+			{
+				// Tracing that is not for the IO Monitor leaves it alone.
+				Machine.Service("enable");
+				Thread.Sleep(2500);
+				Assert.True(m_ui.Get(() => ((MenuItem) Ui.Field(m_ui.Form, "mnuMonitorStart")).Enabled));
+				Machine.Service("disable");
 
-			// Switched off after an IO Monitor enable, monitoring stops.
-			Machine.Service("enable", "iomonitor");
-			Machine.Service("disable");
-			m_ui.WaitFor(() => ((MenuItem) Ui.Field(m_ui.Form, "mnuMonitorStart")).Enabled, "monitoring to stop");
+				Machine.Service("enable", "iomonitor");
+				m_ui.WaitFor(() => ((MenuItem) Ui.Field(m_ui.Form, "mnuMonitorStop")).Enabled, "monitoring to start");
+				Machine.Send(Machine.Record("VisaCom", "Traced"));
+				m_ui.WaitFor(() => List("m_mainListView").Items.Count == 1, "the record");
+
+				Machine.Service("disable");
+				m_ui.WaitFor(() => ((MenuItem) Ui.Field(m_ui.Form, "mnuMonitorStart")).Enabled, "monitoring to stop");
+			}
+			finally
+			{
+				System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
+			}
 		}
 
 		[Fact]

@@ -511,7 +511,8 @@ namespace Agilent.TMFramework.DevApps {
                     System.IO.Stream stream =
                         this.GetType().Module.Assembly.GetManifestResourceStream(
                         imageFileName);
-                    Bitmap b = new Bitmap(stream);
+                    // A copy, so the image does not need the stream closed below.
+                    Bitmap b = new Bitmap(new Bitmap(stream));
                     stream.Close();
                     abf.PictureBox.Image = b;
 
@@ -647,8 +648,12 @@ namespace Agilent.TMFramework.DevApps {
                 else if ( formResult == DialogResult.Yes )
                 {
                     // Save As always shows a file dialog. If that dialog is cancelled, the window
-                    // still closes without saving.
-                    SaveListViewToFile(true);
+                    // still closes without saving; if the save fails, the window stays open.
+                    if ( ! SaveListViewToFile(true) )
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
 
                     // tell control to close
                     m_ioMonitorControl.ExitMenuItemClicked();
@@ -772,7 +777,10 @@ namespace Agilent.TMFramework.DevApps {
         }
         //=================================================================
 
-        private void ClearDisplay()
+        /// <summary>
+        /// Returns false when the user cancels at the save prompt and the display is kept.
+        /// </summary>
+        private bool ClearDisplay()
         {
 
             // If the contents of the listview have changed and contain
@@ -789,7 +797,11 @@ namespace Agilent.TMFramework.DevApps {
 
                 if (formResult == DialogResult.Yes)
                 {
-                    SaveListViewToFile(true);
+                    // A failed save keeps the display, as Cancel does.
+                    if ( ! SaveListViewToFile(true) )
+                    {
+                        return false;
+                    }
                     // tell control to close the layers
                     // and data in the views.
                     m_ioMonitorControl.ClearDisplayMenuItemClicked();
@@ -805,7 +817,7 @@ namespace Agilent.TMFramework.DevApps {
 
                 else  // Cancel
                 {
-                    // do nothing
+                    return false;
                 }
             }
 
@@ -815,6 +827,7 @@ namespace Agilent.TMFramework.DevApps {
                 // and data in the views.
                 m_ioMonitorControl.ClearDisplayMenuItemClicked();
             }
+            return true;
         }
        
         //=================================================================
@@ -831,7 +844,10 @@ namespace Agilent.TMFramework.DevApps {
 
             if (ofDialog.ShowDialog() == DialogResult.OK )
             {
-                ClearDisplay();
+                if ( ! ClearDisplay() )
+                {
+                    return;
+                }
 
                 // tell control to clear layers and all data in the views.
                 m_ioMonitorControl.ClearDisplayMenuItemClicked();
@@ -868,8 +884,12 @@ namespace Agilent.TMFramework.DevApps {
                 }
                 catch(Exception ex)
                 {
-                    // A failed load is written only to trace listeners.
+                    // A failed load drops the loading text and tells the user why.
                     Trace.WriteLine(ex.Message);
+                    Text = m_rm.GetString("IOMonitorTitle");
+                    m_ioMonitorStatusBar.Text = "";
+                    MessageBox.Show(ex.Message, m_rm.GetString("IOMonitorTitle"),
+                        MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
 
             }
@@ -888,7 +908,10 @@ namespace Agilent.TMFramework.DevApps {
             }
         }
        
-        private void SaveListViewToFile(bool saveAs)
+        /// <summary>
+        /// Returns false only when writing the file failed; the user is told why.
+        /// </summary>
+        private bool SaveListViewToFile(bool saveAs)
         {
             bool continueSave = false;
 
@@ -940,11 +963,13 @@ namespace Agilent.TMFramework.DevApps {
                 }
                 catch(Exception ex)
                 {
-                    // Save failures go only to trace listeners; the user sees no message.
                     Trace.WriteLine(ex.Message);
+                    MessageBox.Show(ex.Message, m_rm.GetString("IOMonitorTitle"),
+                        MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return false;
                 }
             }
-
+            return true;
         }
         //=================================================================
 
@@ -1046,7 +1071,13 @@ namespace Agilent.TMFramework.DevApps {
 
             od.LoggingFilePath = m_logFilePath;
 
-            // The dialog's location is kept whether it returns OK or Cancel.
+            // The dialog reopens where the user last left it; its location is kept whether it
+            // returns OK or Cancel.
+            if ( m_haveOptionsDialogLocation )
+            {
+                od.StartPosition = FormStartPosition.Manual;
+                od.Location = m_optionsDialogLocation;
+            }
             DialogResult formResult = od.ShowDialog();
 
             m_haveOptionsDialogLocation = true;
@@ -2292,6 +2323,10 @@ namespace Agilent.TMFramework.DevApps {
                 // Get FrameworkPath value
                 string frameworkInstallDir =
                     (string)dotnet_runtimes_key.GetValue("FrameworkPath");
+                dotnet_runtimes_key.Close();
+                toolkit_key.Close();
+                framework_key.Close();
+                software_key.Close();
 
                 // Now go fetch the visa.hlp file
 
@@ -2360,6 +2395,10 @@ namespace Agilent.TMFramework.DevApps {
                 // Get BaseDir value
                 string ioLibrariesInstallDir =
                     (string)current_version_key.GetValue("BaseDir");
+                current_version_key.Close();
+                io_libraries_key.Close();
+                agilent_key.Close();
+                software_key.Close();
                 
 
                 string helpPath = Path.Combine(ioLibrariesInstallDir,

@@ -568,9 +568,13 @@ namespace Agilent.TMFramework.InstrumentIO.Tracing
 					string title = IOMonitorStrings.IOMonitorTitle;
 					DialogResult ret = MessageBox.Show(msg, title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
 					// Cancel keeps the form open. Nothing below runs, so logging and settings stay
-					// as they are.
+					// as they are, and monitoring that was on goes on.
 					if (ret == DialogResult.Cancel)
 					{
+						if (m_isMonitoring)
+						{
+							m_esMonitoringCoordinator.StartMonitoring();
+						}
 						e.Cancel = true;
 						return;
 					}
@@ -933,6 +937,15 @@ namespace Agilent.TMFramework.InstrumentIO.Tracing
 			}
 			catch (Exception ex)
 			{
+				// The file is closed so that it is not left open; the warning covers a failed close.
+				try
+				{
+					xmlOutput.Close();
+				}
+				catch (Exception)
+				{
+				}
+
 				// Provide a warning to the user - but this is not critical to the operation of the Viewer
 				MessageBox.Show("Warning: Error saving captured messages.  The message file data may be invalid.\n" + 
 					ex.Message, IOMonitorStrings.IOMonitorTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1407,6 +1420,7 @@ namespace Agilent.TMFramework.InstrumentIO.Tracing
 				if (!File.Exists(fullHelpFilePath))
 				{
 					MessageBox.Show(helpFileName + " help file cannot be found.", IOMonitorStrings.HelpTitle, MessageBoxButtons.OK);
+					return;
 				}
 
 				Help.ShowHelp(this, fullHelpFilePath);
@@ -1505,8 +1519,8 @@ namespace Agilent.TMFramework.InstrumentIO.Tracing
 						if (AgtTraceHelper.LogToIoMonitor == true)
 						{
 							// A stop caused by tracing being switched off elsewhere does not flush
-							// pending messages.
-							StopMonitoring(false);  // Don't Flush
+							// pending messages. The form is changed on its own thread.
+							Invoke(new MethodInvoker(delegate { StopMonitoring(false); }));  // Don't Flush
 						}
 					}
 				}
@@ -1516,10 +1530,10 @@ namespace Agilent.TMFramework.InstrumentIO.Tracing
 					status = AgtTraceHelper.WaitForTracingEnabled(ONE_SECOND);
 					if (status == AgtTraceHelper.Status.Success)
 					{
-						// Monitoring starts here only when LogToIoMonitor is false.
-						if (AgtTraceHelper.LogToIoMonitor == false)
+						// Monitoring starts here only when the records are to go to the IO Monitor.
+						if (AgtTraceHelper.LogToIoMonitor == true)
 						{
-							StartMonitoring();
+							Invoke(new MethodInvoker(StartMonitoring));
 						}
 					}
 				}
