@@ -259,9 +259,10 @@ namespace Agilent.TMFramework.Tests
 			{
 				// Tracing that is not for the IO Monitor leaves it alone.
 				Machine.Service("enable");
-				Thread.Sleep(2500);
+				Thread.Sleep(2000);
 				Assert.True(m_ui.Get(() => ((MenuItem) Ui.Field(m_ui.Form, "mnuMonitorStart")).Enabled));
 				Machine.Service("disable");
+				Thread.Sleep(1500);
 
 				Machine.Service("enable", "iomonitor");
 				m_ui.WaitFor(() => ((MenuItem) Ui.Field(m_ui.Form, "mnuMonitorStop")).Enabled, "monitoring to start");

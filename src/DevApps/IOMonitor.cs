@@ -381,6 +381,7 @@ namespace Agilent.TMFramework.DevApps {
             // The dialog reopens where the user last left it, whatever the result was.
             if ( m_haveViewByLayersDialogLocation )
             {
+                viewByLayersDialog.StartPosition = FormStartPosition.Manual;
                 viewByLayersDialog.Location = m_viewByLayersDialogLocation;
             }
 
@@ -623,7 +624,7 @@ namespace Agilent.TMFramework.DevApps {
             System.ComponentModel.CancelEventArgs e)
         {
             // The prompt appears only when the display has unsaved changes and is not blank.
-            // Cancel is the only path that keeps the window open.
+            // Cancel, or a save that fails, keeps the window open.
             e.Cancel = false;
 
             // If some changes have been made to the listview and it has

@@ -67,7 +67,9 @@ namespace Agilent.TMFramework.InstrumentIO.Tracing
 		{
 			DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
 			Status status = Status.NotConnected;
-			do
+			// The state is read once more at the end, so a change in the last pause is not missed
+			// by a caller that reads the state again after a timeout.
+			while (true)
 			{
 				bool[] state = ReadState();
 				if (state != null)
@@ -78,9 +80,12 @@ namespace Agilent.TMFramework.InstrumentIO.Tracing
 					}
 					status = Status.Timeout;
 				}
+				if (DateTime.Now >= end)
+				{
+					return status;
+				}
 				Thread.Sleep(100);
-			} while (DateTime.Now < end);
-			return status;
+			}
 		}
 
 		/// <summary>
