@@ -531,7 +531,7 @@ namespace Agilent.TMFramework.DevApps {
 
         //=================================================================
 
-        private void ToobarButtonButtonClick(System.Object sender, 
+        private void MainToolBarButtonClick(System.Object sender, 
             System.Windows.Forms.ToolBarButtonClickEventArgs e) 
         {
             if (m_ioMonitorControl.StartInfoDisplayed)
@@ -2135,7 +2135,7 @@ namespace Agilent.TMFramework.DevApps {
 			this.m_mainToolBar.TextAlign = ((System.Windows.Forms.ToolBarTextAlign)(resources.GetObject("m_mainToolBar.TextAlign")));
 			this.m_mainToolBar.Visible = ((bool)(resources.GetObject("m_mainToolBar.Visible")));
 			this.m_mainToolBar.Wrappable = ((bool)(resources.GetObject("m_mainToolBar.Wrappable")));
-			this.m_mainToolBar.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.ToobarButtonButtonClick);
+			this.m_mainToolBar.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.MainToolBarButtonClick);
 			// 
 			// m_saveToolBarButton
 			// 
@@ -2310,23 +2310,23 @@ namespace Agilent.TMFramework.DevApps {
                     local_machine.OpenSubKey("SOFTWARE");
 
                 // Get VXIPNP_Alliance key
-                RegistryKey framework_key =
+                RegistryKey vxipnp_alliance_key =
                     software_key.OpenSubKey("VXIPNP_Alliance");
 
                 // Get VXIPNP key
-                RegistryKey toolkit_key =
-                    framework_key.OpenSubKey("VXIPNP");
+                RegistryKey vxipnp_key =
+                    vxipnp_alliance_key.OpenSubKey("VXIPNP");
 
                 // Get CurrentVersion key
-                RegistryKey dotnet_runtimes_key =
-                    toolkit_key.OpenSubKey("CurrentVersion");
+                RegistryKey current_version_key =
+                    vxipnp_key.OpenSubKey("CurrentVersion");
 
                 // Get FrameworkPath value
                 string frameworkInstallDir =
-                    (string)dotnet_runtimes_key.GetValue("FrameworkPath");
-                dotnet_runtimes_key.Close();
-                toolkit_key.Close();
-                framework_key.Close();
+                    (string)current_version_key.GetValue("FrameworkPath");
+                current_version_key.Close();
+                vxipnp_key.Close();
+                vxipnp_alliance_key.Close();
                 software_key.Close();
 
                 // Now go fetch the visa.hlp file

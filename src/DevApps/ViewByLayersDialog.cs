@@ -54,7 +54,7 @@ namespace Agilent.TMFramework.DevApps
             m_traceEnabledFlags = new bool[traceEnabledFlags.Length];
             traceEnabledFlags.CopyTo(m_traceEnabledFlags, 0);
             m_viewSubLayerNames = new string[viewLayerNames.Length];
-            InitializedCheckedListbox(viewLayerNames,viewEnabledFlags,traceLayerNames,traceEnabledFlags);
+            InitializeCheckedListbox(viewLayerNames,viewEnabledFlags,traceLayerNames,traceEnabledFlags);
         }
 
 		protected override void Dispose( bool disposing )
@@ -270,7 +270,7 @@ namespace Agilent.TMFramework.DevApps
         /// <summary>
         /// InitializeCheckedListbox
         /// </summary>
-        private void InitializedCheckedListbox(string[] viewLayerNames,bool[] viewEnabledFlags,string[] traceLayerNames,bool[] traceEnabledFlags)
+        private void InitializeCheckedListbox(string[] viewLayerNames,bool[] viewEnabledFlags,string[] traceLayerNames,bool[] traceEnabledFlags)
         {
             bool flagVal = false;
 			int j=0;
