@@ -1060,7 +1060,7 @@ namespace Agilent.TMFramework.DevApps {
         private void DoOptionsDialog()
         {
             OptionsDialog od = new OptionsDialog(
-                (string[]) m_traceLayerNames,
+                m_traceLayerNames,
                 m_traceEnabledFlags,
                 m_maxlistViewItems,
                 m_parameterBufferSize,
@@ -1082,8 +1082,6 @@ namespace Agilent.TMFramework.DevApps {
             DialogResult formResult = od.ShowDialog();
 
             m_haveOptionsDialogLocation = true;
-            m_optionsDialogLocation = od.Location;
-
             m_optionsDialogLocation = od.Location;
 
             if ( formResult == DialogResult.OK )
@@ -1170,12 +1168,6 @@ namespace Agilent.TMFramework.DevApps {
             printDialog.AllowPrintToFile = false;
             printDialog.AllowSelection = true;
             printDialog.AllowSomePages = false;
-
-            // Get the default pagesettings for the printer and
-            // save it in case we need it
-
-            PageSettings m_pageSettings = new
-                PageSettings();
 
             // Display the dialog
             DialogResult formResult = printDialog.ShowDialog();
