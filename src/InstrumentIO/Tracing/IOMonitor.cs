@@ -234,7 +234,7 @@ namespace Agilent.TMFramework.InstrumentIO.Tracing
 			// need to know what are the empty sources so we can append them to the settings file now.
 			m_esMonitoringCoordinator = new ESMonitoringCoordinator(m_settings);
 			// The handler is subscribed before the coordinator thread is started below.
-			m_esMonitoringCoordinator.MessageReceived += new MessageReceivedEventHandler(m_esMessageCoordinator_MessageReceived);
+			m_esMonitoringCoordinator.MessageReceived += new MessageReceivedEventHandler(m_esMonitoringCoordinator_MessageReceived);
 			// This must come after the settings are read, so the added sources join the saved ones
 			// and are written back when the settings are saved.
 			m_esMonitoringCoordinator.AddMessageSourcesToSettings();
@@ -312,14 +312,14 @@ namespace Agilent.TMFramework.InstrumentIO.Tracing
 			}
 		}
 
-		private void m_esMessageCoordinator_MessageReceived(Object source, MessageReceivedEventArgs args)
+		private void m_esMonitoringCoordinator_MessageReceived(Object source, MessageReceivedEventArgs args)
 		{
 			if (InvokeRequired)
 			{
 				// Coordinator events arrive on the coordinator's own thread. Invoke re-enters this
 				// handler on the UI thread and blocks the sender until it returns, so everything
 				// below runs on the UI thread.
-				MessageReceivedEventHandler d = new MessageReceivedEventHandler(m_esMessageCoordinator_MessageReceived);
+				MessageReceivedEventHandler d = new MessageReceivedEventHandler(m_esMonitoringCoordinator_MessageReceived);
 				Object[] o = {source, args};
 				this.Invoke(d, o);
 				return;
@@ -528,8 +528,6 @@ namespace Agilent.TMFramework.InstrumentIO.Tracing
 
 				if (contextHelp != null)
 				{
-					String helpTopic = contextHelp.TopicPrefix + selectedMessage.MethodName + contextHelp.TopicSuffix;
-
 					Help.ShowHelp(this, contextHelp.FilePath, contextHelp.TopicPrefix + selectedMessage.MethodName + contextHelp.TopicSuffix);
 				}
 				else
